@@ -1,0 +1,49 @@
+using System;
+using System.Windows.Forms;
+
+namespace EdytorXML
+{
+    public partial class Form1 : Form
+    {
+        Model model = new Model();
+        Drukowanie drukowanie = new Drukowanie();
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Wczytuje dokument i pokazuje go jako drzewo
+        /// </summary>
+        /// <param name="czytaj">Metoda modelu czytająca dokument</param>
+        /// <param name="adres">Ścieżka do pliku lub adres URL</param>
+        void Wczytaj(Action<string> czytaj, string adres)
+        {
+            try
+            {
+                czytaj(adres);
+            }
+            catch
+            {
+                // model i drzewo zostają takie, jak przed próbą
+                MessageBox.Show("Błąd podczas wczytywania dokumentu XML", "EdytorXML", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            model.TwórzDrzewoNaPodstawieModelu(treeView1.Nodes);
+            treeView1.ExpandAll();
+            Text = "EdytorXML - " + adres;
+            toolStripStatusLabel1.Text = "Elementów: " + model.Count;
+            zapiszToolStripMenuItem.Enabled = true;
+            drukujTekstToolStripMenuItem.Enabled = true;
+            drukujDrzewoToolStripMenuItem.Enabled = true;
+        }
+
+        private void otwórzToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                Wczytaj(model.CzytajDaneZPlikuXml, openFileDialog1.FileName);
+        }
+    }
+}
