@@ -31,6 +31,7 @@ namespace EdytorXML
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.plikToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.otwórzToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.otwórzZUrlToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zapiszToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.drukujTekstToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -39,6 +40,7 @@ namespace EdytorXML
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -57,6 +59,7 @@ namespace EdytorXML
             // 
             this.plikToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.otwórzToolStripMenuItem,
+            this.otwórzZUrlToolStripMenuItem,
             this.zapiszToolStripMenuItem,
             this.toolStripSeparator1,
             this.drukujTekstToolStripMenuItem,
@@ -72,12 +75,20 @@ namespace EdytorXML
             this.otwórzToolStripMenuItem.Text = "&Otwórz...";
             this.otwórzToolStripMenuItem.Click += new System.EventHandler(this.otwórzToolStripMenuItem_Click);
             // 
+            // otwórzZUrlToolStripMenuItem
+            // 
+            this.otwórzZUrlToolStripMenuItem.Name = "otwórzZUrlToolStripMenuItem";
+            this.otwórzZUrlToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.otwórzZUrlToolStripMenuItem.Text = "Otwórz z &URL...";
+            this.otwórzZUrlToolStripMenuItem.Click += new System.EventHandler(this.otwórzZUrlToolStripMenuItem_Click);
+            // 
             // zapiszToolStripMenuItem
             // 
             this.zapiszToolStripMenuItem.Enabled = false;
             this.zapiszToolStripMenuItem.Name = "zapiszToolStripMenuItem";
             this.zapiszToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.zapiszToolStripMenuItem.Text = "&Zapisz";
+            this.zapiszToolStripMenuItem.Click += new System.EventHandler(this.zapiszToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -125,6 +136,10 @@ namespace EdytorXML
             // 
             this.openFileDialog1.Filter = "Pliki XML (*.xml)|*.xml|Wszystkie pliki (*.*)|*.*";
             // 
+            // saveFileDialog1
+            // 
+            this.saveFileDialog1.Filter = "Pliki XML (*.xml)|*.xml|Wszystkie pliki (*.*)|*.*";
+            // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -150,6 +165,7 @@ namespace EdytorXML
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem plikToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem otwórzToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem otwórzZUrlToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zapiszToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem drukujTekstToolStripMenuItem;
@@ -158,5 +174,6 @@ namespace EdytorXML
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 
 namespace EdytorXML
 {
@@ -44,6 +45,29 @@ namespace EdytorXML
         {
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 Wczytaj(model.CzytajDaneZPlikuXml, openFileDialog1.FileName);
+        }
+
+        private void otwórzZUrlToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string adres = Interaction.InputBox("Adres URL pliku XML:", "EdytorXML", "http://");
+            // pusta odpowiedź lub Anuluj - nic nie robimy
+            if (adres != string.Empty)
+                Wczytaj(model.CzytajDaneZUrl, adres);
+        }
+
+        private void zapiszToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string ścieżka = model.ŚcieżkaDoPliku;
+            // dokument z adresu URL nie ma ścieżki, pytamy o nią
+            if (!model.CzyLokalnyPlik)
+            {
+                if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                    return;
+                ścieżka = saveFileDialog1.FileName;
+            }
+
+            model.ZapiszDaneDoPliku(ścieżka);
+            Text = "EdytorXML - " + ścieżka;
         }
     }
 }

@@ -1,6 +1,11 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace EdytorXML.Tests
@@ -36,6 +41,47 @@ namespace EdytorXML.Tests
             model.TwórzDrzewoNaPodstawieModelu(drzewo.Nodes);
             Assert.Equal("lista", Assert.Single(drzewo.Nodes.Cast<TreeNode>()).Text);
             Assert.Equal(2, model.Count);
+        }
+    
+        [Fact]
+        public void AdresUrlDajeDrzewoBezŚcieżkiDoPliku()
+        {
+            TcpListener wolnyPort = new TcpListener(IPAddress.Loopback, 0);
+            wolnyPort.Start();
+            string adres = "http://127.0.0.1:" + ((IPEndPoint)wolnyPort.LocalEndpoint).Port + "/";
+            wolnyPort.Stop();
+            using (HttpListener serwer = new HttpListener())
+            {
+                serwer.Prefixes.Add(adres);
+                serwer.Start();
+                Task.Run(() =>
+                {
+                    HttpListenerContext żądanie = serwer.GetContext();
+                    byte[] treść = Encoding.UTF8.GetBytes(Sklep);
+                    żądanie.Response.OutputStream.Write(treść, 0, treść.Length);
+                    żądanie.Response.Close();
+                });
+
+                Model model = new Model();
+                model.CzytajDaneZUrl(adres + "sklep.xml");
+                model.TwórzDrzewoNaPodstawieModelu(new TreeView().Nodes);
+                Assert.Equal(6, model.Count);
+                Assert.Null(model.ŚcieżkaDoPliku);
+                Assert.False(model.CzyLokalnyPlik);
+            }
+        }
+
+        [Fact]
+        public void ZapisPiszeTenSamDokumentPodNowąŚcieżką()
+        {
+            Model model = new Model();
+            model.CzytajDaneZPlikuXml(ZapiszTymczasowy(Sklep));
+            string ścieżka = Path.GetTempFileName();
+            model.ZapiszDaneDoPliku(ścieżka);
+
+            Assert.True(XNode.DeepEquals(XElement.Parse(Sklep), XDocument.Load(ścieżka).Root));
+            Assert.Equal(ścieżka, model.ŚcieżkaDoPliku);
+            Assert.True(model.CzyLokalnyPlik);
         }
     }
 }
