@@ -36,12 +36,16 @@ namespace EdytorXML
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.drukujTekstToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.drukujDrzewoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.szukajToolStripTextBox = new System.Windows.Forms.ToolStripTextBox();
+            this.szukajToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.treeView1 = new System.Windows.Forms.TreeView();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.menuStrip1.SuspendLayout();
+            this.toolStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -109,13 +113,39 @@ namespace EdytorXML
             this.drukujDrzewoToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.drukujDrzewoToolStripMenuItem.Text = "Drukuj &drzewo...";
             // 
+            // toolStrip1
+            // 
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.szukajToolStripTextBox,
+            this.szukajToolStripButton});
+            this.toolStrip1.Location = new System.Drawing.Point(0, 24);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(584, 25);
+            this.toolStrip1.TabIndex = 1;
+            this.toolStrip1.Text = "toolStrip1";
+            // 
+            // szukajToolStripTextBox
+            // 
+            this.szukajToolStripTextBox.Name = "szukajToolStripTextBox";
+            this.szukajToolStripTextBox.Size = new System.Drawing.Size(200, 25);
+            this.szukajToolStripTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.szukajToolStripTextBox_KeyDown);
+            // 
+            // szukajToolStripButton
+            // 
+            this.szukajToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.szukajToolStripButton.Name = "szukajToolStripButton";
+            this.szukajToolStripButton.Size = new System.Drawing.Size(46, 22);
+            this.szukajToolStripButton.Text = "Szukaj";
+            this.szukajToolStripButton.Click += new System.EventHandler(this.szukajToolStripButton_Click);
+            // 
             // treeView1
             // 
             this.treeView1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.treeView1.Location = new System.Drawing.Point(0, 24);
+            this.treeView1.HideSelection = false;
+            this.treeView1.Location = new System.Drawing.Point(0, 49);
             this.treeView1.Name = "treeView1";
-            this.treeView1.Size = new System.Drawing.Size(584, 415);
-            this.treeView1.TabIndex = 1;
+            this.treeView1.Size = new System.Drawing.Size(584, 390);
+            this.treeView1.TabIndex = 2;
             // 
             // statusStrip1
             // 
@@ -124,7 +154,7 @@ namespace EdytorXML
             this.statusStrip1.Location = new System.Drawing.Point(0, 439);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(584, 22);
-            this.statusStrip1.TabIndex = 2;
+            this.statusStrip1.TabIndex = 3;
             this.statusStrip1.Text = "statusStrip1";
             // 
             // toolStripStatusLabel1
@@ -147,12 +177,15 @@ namespace EdytorXML
             this.ClientSize = new System.Drawing.Size(584, 461);
             this.Controls.Add(this.treeView1);
             this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form1";
             this.Text = "EdytorXML";
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -170,6 +203,9 @@ namespace EdytorXML
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem drukujTekstToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem drukujDrzewoToolStripMenuItem;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripTextBox szukajToolStripTextBox;
+        private System.Windows.Forms.ToolStripButton szukajToolStripButton;
         private System.Windows.Forms.TreeView treeView1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;

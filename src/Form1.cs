@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
@@ -12,6 +13,8 @@ namespace EdytorXML
         public Form1()
         {
             InitializeComponent();
+            // pod Mono pole tekstowe na pasku narzędzi dostaje zerową szerokość
+            szukajToolStripTextBox.TextBox.MinimumSize = new Size(200, 0);
         }
 
         /// <summary>
@@ -68,6 +71,39 @@ namespace EdytorXML
 
             model.ZapiszDaneDoPliku(ścieżka);
             Text = "EdytorXML - " + ścieżka;
+        }
+
+        private void szukajToolStripButton_Click(object sender, EventArgs e)
+        {
+            TreeNode[] znalezione = model.SzukajElementu(szukajToolStripTextBox.Text);
+            if (znalezione == null)
+            {
+                MessageBox.Show("Wpisz szukaną frazę", "EdytorXML", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            // czyszczenie zaznaczeń poprzedniego wyszukiwania
+            foreach (TreeNode węzeł in model.listaIndeksów.Values)
+                węzeł.BackColor = Color.Empty;
+            foreach (TreeNode węzeł in znalezione)
+            {
+                węzeł.BackColor = Color.Yellow;
+                węzeł.EnsureVisible();
+            }
+
+            if (znalezione.Length == 0)
+            {
+                toolStripStatusLabel1.Text = "Nie znaleziono";
+                return;
+            }
+            treeView1.SelectedNode = znalezione[0];
+            toolStripStatusLabel1.Text = "Znaleziono: " + znalezione.Length;
+        }
+
+        private void szukajToolStripTextBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                szukajToolStripButton_Click(sender, e);
         }
     }
 }

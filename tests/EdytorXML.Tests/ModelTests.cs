@@ -83,5 +83,18 @@ namespace EdytorXML.Tests
             Assert.Equal(ścieżka, model.ŚcieżkaDoPliku);
             Assert.True(model.CzyLokalnyPlik);
         }
+    
+        [Fact]
+        public void SzukanieZnajdujeNazwęIWartośćElementu()
+        {
+            Model model = new Model();
+            model.CzytajDaneZPlikuXml(ZapiszTymczasowy(Sklep));
+            model.TwórzDrzewoNaPodstawieModelu(new TreeView().Nodes);
+
+            Assert.Equal(new[] { "produkt", "produkt" }, model.SzukajElementu("rodu").Select(w => w.Text));
+            Assert.Equal("nazwa (Mleko)", Assert.Single(model.SzukajElementu("Mlek")).Text);
+            Assert.Null(model.SzukajElementu(""));
+            Assert.Empty(model.SzukajElementu("brak"));
+        }
     }
 }
