@@ -144,8 +144,7 @@ namespace EdytorXML
                 sr = new StringReader(str);
             }
 
-            // The page is assumed to continue until the reader runs out. A file whose line count
-            // is an exact multiple of linesPerPage ends with an extra page that gets no lines.
+            // The page is assumed to continue until the reader runs out.
             e.HasMorePages = true;
 
             for (int i = 0; i < linesPerPage; i++)
@@ -163,6 +162,14 @@ namespace EdytorXML
 
                 e.Graphics.DrawString(all, czcionka, Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Top + (i * lines));
             }
+
+            // Lines that run out exactly at the end of a page end the job on that page, so no
+            // blank page follows.
+            if (sr.Peek() == -1)
+            {
+                e.HasMorePages = false;
+                sr = null;
+            }
         }
 
         private void Szukaj(IEnumerable<XElement> xelement, int odstep, ref PrintPageEventArgs e)
@@ -171,9 +178,9 @@ namespace EdytorXML
             {
                 if (child_xelement.HasElements)
                 {
-                    // Parent elements get a line from their indent to MarginBounds.Width, used as
-                    // an x coordinate, above their name. Children are indented 15 units per level.
-                    e.Graphics.DrawLine(new Pen(Color.Black), new Point(e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza), new Point(e.MarginBounds.Width, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza));
+                    // Parent elements get a line from their indent to the right margin above their
+                    // name. Children are indented 15 units per level.
+                    e.Graphics.DrawLine(new Pen(Color.Black), new Point(e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza), new Point(e.MarginBounds.Right, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza));
                     e.Graphics.DrawString(child_xelement.Name.ToString() + ":", czcionka, Brushes.Black, e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza);
                     pozycjaKursora++;
 

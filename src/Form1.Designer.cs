@@ -105,6 +105,7 @@ namespace EdytorXML
             this.drukujTekstToolStripMenuItem.Name = "drukujTekstToolStripMenuItem";
             this.drukujTekstToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.drukujTekstToolStripMenuItem.Text = "Drukuj &tekst...";
+            this.drukujTekstToolStripMenuItem.Click += new System.EventHandler(this.drukujTekstToolStripMenuItem_Click);
             // 
             // drukujDrzewoToolStripMenuItem
             // 
@@ -112,6 +113,7 @@ namespace EdytorXML
             this.drukujDrzewoToolStripMenuItem.Name = "drukujDrzewoToolStripMenuItem";
             this.drukujDrzewoToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.drukujDrzewoToolStripMenuItem.Text = "Drukuj &drzewo...";
+            this.drukujDrzewoToolStripMenuItem.Click += new System.EventHandler(this.drukujDrzewoToolStripMenuItem_Click);
             // 
             // toolStrip1
             // 

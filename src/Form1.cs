@@ -105,5 +105,15 @@ namespace EdytorXML
             if (e.KeyCode == Keys.Enter)
                 szukajToolStripButton_Click(sender, e);
         }
+
+        private void drukujTekstToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            drukowanie.DrukujPlikTekstowy(model.ŚcieżkaDoPliku, treeView1.Font);
+        }
+
+        private void drukujDrzewoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            drukowanie.DrukujDrzewoGraficznie(model, treeView1.Font, 1);
+        }
     }
 }
