@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using System.Xml;
 using System.Xml.Linq;
 using Xunit;
 
@@ -43,6 +44,18 @@ namespace EdytorXML.Tests
             Assert.Equal(2, model.Count);
         }
     
+        [Fact]
+        public void ZłyPlikRzucaWyjątekIZostawiaPoprzedniDokument()
+        {
+            Model model = new Model();
+            string ścieżka = ZapiszTymczasowy(Sklep);
+            model.CzytajDaneZPlikuXml(ścieżka);
+            Assert.Throws<XmlException>(() => model.CzytajDaneZPlikuXml(ZapiszTymczasowy("<a><b></a>")));
+            Assert.Equal(ścieżka, model.ŚcieżkaDoPliku);
+            model.TwórzDrzewoNaPodstawieModelu(new TreeView().Nodes);
+            Assert.Equal(6, model.Count);
+        }
+
         [Fact]
         public void AdresUrlDajeDrzewoBezŚcieżkiDoPliku()
         {
