@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace EdytorXML.Tests
@@ -53,10 +52,7 @@ namespace EdytorXML.Tests
         [Fact]
         public void LiniaNadRodzicemSięgaPrawegoMarginesu()
         {
-            Model model = new Model();
-            model.CzytajDaneZPlikuXml(ModelTests.ZapiszTymczasowy(ModelTests.Sklep));
-            model.TwórzDrzewoNaPodstawieModelu(new TreeView().Nodes);
-            Ustaw("model", model);
+            Ustaw("model", ModelTests.OtwartySklep());
             Graphics.FromImage(kartka).Clear(Color.White);
 
             RysujStronę("printDocument_PrintPage_Grafika", new Rectangle(50, 20, 300, 300));

@@ -22,6 +22,14 @@ namespace EdytorXML.Tests
             return ścieżka;
         }
 
+        internal static Model OtwartySklep()
+        {
+            Model model = new Model();
+            model.CzytajDaneZPlikuXml(ZapiszTymczasowy(Sklep));
+            model.TwórzDrzewoNaPodstawieModelu(new TreeView().Nodes);
+            return model;
+        }
+
         [Fact]
         public void PlikDajeCałeDrzewoIPrzebudowaniePodmieniaJe()
         {
@@ -43,7 +51,7 @@ namespace EdytorXML.Tests
             Assert.Equal("lista", Assert.Single(drzewo.Nodes.Cast<TreeNode>()).Text);
             Assert.Equal(2, model.Count);
         }
-    
+
         [Fact]
         public void ZłyPlikRzucaWyjątekIZostawiaPoprzedniDokument()
         {
@@ -96,13 +104,11 @@ namespace EdytorXML.Tests
             Assert.Equal(ścieżka, model.ŚcieżkaDoPliku);
             Assert.True(model.CzyLokalnyPlik);
         }
-    
+
         [Fact]
         public void SzukanieZnajdujeNazwęIWartośćElementu()
         {
-            Model model = new Model();
-            model.CzytajDaneZPlikuXml(ZapiszTymczasowy(Sklep));
-            model.TwórzDrzewoNaPodstawieModelu(new TreeView().Nodes);
+            Model model = OtwartySklep();
 
             Assert.Equal(new[] { "produkt", "produkt" }, model.SzukajElementu("rodu").Select(w => w.Text));
             Assert.Equal("nazwa (Mleko)", Assert.Single(model.SzukajElementu("Mlek")).Text);
