@@ -23,6 +23,8 @@ namespace EdytorXML
         int lewyMargines = 0;
         int pozycjaKursora = 0;
         int wysokośćWiersza;
+        int wierszyNaStronę;
+        int wydrukowaneWiersze = 0;
 
         public Drukowanie()
         {
@@ -44,6 +46,8 @@ namespace EdytorXML
                 if (dialogResult == DialogResult.OK)
                 {
                     zawartośćPliku = CzytajPlikTekstowy(ścieżkaDoPliku);
+                    // A job that ended early leaves its reader behind; the new file starts afresh.
+                    sr = null;
 
                     // Both handlers are removed before one is added. Without this, the handlers
                     // would pile up on the shared PrintDocument across calls and each page would
@@ -53,9 +57,9 @@ namespace EdytorXML
                     printDocument.PrintPage += new PrintPageEventHandler(printDocument_PrintPage_Tekst);
                     printDocument.DocumentName = "EdytorXML - " + ścieżkaDoPliku;
                     // Printing runs off the UI thread, so a failure inside Print is not caught by
-                    // this try block. A returned true only means the job was started or the dialog
-                    // was cancelled.
-                    Task.Run(() => printDocument.Print());
+                    // this try block but shown when the task fails. A returned true only means the
+                    // job was started or the dialog was cancelled.
+                    Task.Run(() => printDocument.Print()).ContinueWith(t => MessageBox.Show("Błąd podczas drukowania", "EdytorXML", MessageBoxButtons.OK, MessageBoxIcon.Error), TaskContinuationOptions.OnlyOnFaulted);
                 }
 
                 return true;
@@ -176,12 +180,19 @@ namespace EdytorXML
         {
             foreach (XElement child_xelement in xelement)
             {
+                // Rows printed on earlier pages sit above this page, later ones below it; neither
+                // is drawn.
+                bool naStronie = pozycjaKursora >= 0 && pozycjaKursora < wierszyNaStronę;
+
                 if (child_xelement.HasElements)
                 {
                     // Parent elements get a line from their indent to the right margin above their
                     // name. Children are indented 15 units per level.
-                    e.Graphics.DrawLine(new Pen(Color.Black), new Point(e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza), new Point(e.MarginBounds.Right, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza));
-                    e.Graphics.DrawString(child_xelement.Name.ToString() + ":", czcionka, Brushes.Black, e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza);
+                    if (naStronie)
+                    {
+                        e.Graphics.DrawLine(Pens.Black, new Point(e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza), new Point(e.MarginBounds.Right, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza));
+                        e.Graphics.DrawString(child_xelement.Name.ToString() + ":", czcionka, Brushes.Black, e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza);
+                    }
                     pozycjaKursora++;
 
                     Szukaj(child_xelement.Elements(), odstep + 1, ref e);
@@ -190,16 +201,23 @@ namespace EdytorXML
                 {
                     // Leaf elements get a short vertical bar one row high next to their name and
                     // value.
-                    e.Graphics.DrawLine(new Pen(Color.LightBlue, 3), new Point(e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza), new Point(e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza + wysokośćWiersza));
-                    e.Graphics.DrawString(child_xelement.Name.ToString() + ": " + child_xelement.Value.ToString(), czcionka, Brushes.Black, e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza);
+                    if (naStronie)
+                    {
+                        using (Pen pióro = new Pen(Color.LightBlue, 3))
+                            e.Graphics.DrawLine(pióro, new Point(e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza), new Point(e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza + wysokośćWiersza));
+                        e.Graphics.DrawString(child_xelement.Name.ToString() + ": " + child_xelement.Value.ToString(), czcionka, Brushes.Black, e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza);
+                    }
                     pozycjaKursora++;
                 }
             }
 
-            // Only the outermost call ends the job. The whole tree is drawn on one page, and rows
-            // past the margin are not moved to another page.
+            // Only the outermost call ends the page. Rows past the bottom margin go to the next
+            // page, and the job ends when none are left.
             if (odstep == 0)
-                e.HasMorePages = false;
+            {
+                e.HasMorePages = pozycjaKursora > wierszyNaStronę;
+                wydrukowaneWiersze += wierszyNaStronę;
+            }
 
         }
 
@@ -223,11 +241,12 @@ namespace EdytorXML
                     // The row counter is shared with Szukaj and must restart at the top for each
                     // new job.
                     pozycjaKursora = 0;
+                    wydrukowaneWiersze = 0;
                     printDocument.PrintPage -= printDocument_PrintPage_Tekst;
                     printDocument.PrintPage -= printDocument_PrintPage_Grafika;
                     printDocument.PrintPage += new PrintPageEventHandler(printDocument_PrintPage_Grafika);
                     printDocument.DocumentName = "EdytorXML - " + model.ŚcieżkaDoPliku + " (drzewo)";
-                    Task.Run(() => printDocument.Print());
+                    Task.Run(() => printDocument.Print()).ContinueWith(t => MessageBox.Show("Błąd podczas drukowania", "EdytorXML", MessageBoxButtons.OK, MessageBoxIcon.Error), TaskContinuationOptions.OnlyOnFaulted);
                 }
 
                 return true;
@@ -249,6 +268,9 @@ namespace EdytorXML
         {
             //wysokość wiersza dla czcionki
             wysokośćWiersza = (int)(czcionka.GetHeight(e.Graphics));
+            wierszyNaStronę = e.MarginBounds.Height / wysokośćWiersza;
+            // Each page walks the whole tree; its first row is the one after those already printed.
+            pozycjaKursora = -wydrukowaneWiersze;
             e.HasMorePages = true;
 
             // Only the first key of listaIndeksów is drawn, and only its child elements are drawn,

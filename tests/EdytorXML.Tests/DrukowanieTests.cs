@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Xunit;
 
@@ -57,6 +58,23 @@ namespace EdytorXML.Tests
 
             RysujStronę("printDocument_PrintPage_Grafika", new Rectangle(50, 20, 300, 300));
             Assert.True(kartka.GetPixel(345, 20).GetBrightness() < 0.5 || kartka.GetPixel(345, 19).GetBrightness() < 0.5);
+        }
+
+        [Fact]
+        public void DrzewoDłuższeNiżStronaPrzechodziNaKolejneStrony()
+        {
+            Ustaw("model", ModelTests.OtwartySklep());
+            Graphics.FromImage(kartka).Clear(Color.White);
+            Rectangle margines = new Rectangle(50, 20, 300, 2 * WysokośćWiersza());
+
+            // pięć wierszy, po dwa na stronę; pod dolnym marginesem nic nie jest rysowane
+            Assert.True(RysujStronę("printDocument_PrintPage_Grafika", margines).HasMorePages);
+            Assert.DoesNotContain(Enumerable.Range(margines.Bottom + 2, 400 - margines.Bottom - 2), y => kartka.GetPixel(60, y).GetBrightness() < 0.9);
+
+            int strony = 2;
+            while (RysujStronę("printDocument_PrintPage_Grafika", margines).HasMorePages && strony < 10)
+                strony++;
+            Assert.Equal(3, strony);
         }
     }
 }
