@@ -176,7 +176,7 @@ namespace EdytorXML
             }
         }
 
-        private void Szukaj(IEnumerable<XElement> xelement, int odstep, ref PrintPageEventArgs e)
+        private void RysujElementy(IEnumerable<XElement> xelement, int odstep, ref PrintPageEventArgs e)
         {
             foreach (XElement child_xelement in xelement)
             {
@@ -195,7 +195,7 @@ namespace EdytorXML
                     }
                     pozycjaKursora++;
 
-                    Szukaj(child_xelement.Elements(), odstep + 1, ref e);
+                    RysujElementy(child_xelement.Elements(), odstep + 1, ref e);
                 }
                 else
                 {
@@ -238,8 +238,8 @@ namespace EdytorXML
 
                 if (dialogResult == DialogResult.OK)
                 {
-                    // The row counter is shared with Szukaj and must restart at the top for each
-                    // new job.
+                    // The row counter is shared with RysujElementy and must restart at the top for
+                    // each new job.
                     pozycjaKursora = 0;
                     wydrukowaneWiersze = 0;
                     printDocument.PrintPage -= printDocument_PrintPage_Tekst;
@@ -275,7 +275,7 @@ namespace EdytorXML
 
             // Only the first key of listaIndeksów is drawn, and only its child elements are drawn,
             // not the key element itself.
-            Szukaj(model.listaIndeksów.Keys.ElementAt<XElement>(0).Elements(), lewyMargines, ref e);
+            RysujElementy(model.listaIndeksów.Keys.ElementAt<XElement>(0).Elements(), lewyMargines, ref e);
         }
     }
 }
