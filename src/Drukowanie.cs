@@ -205,7 +205,7 @@ namespace EdytorXML
                     {
                         using (Pen pióro = new Pen(Color.LightBlue, 3))
                             e.Graphics.DrawLine(pióro, new Point(e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza), new Point(e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza + wysokośćWiersza));
-                        e.Graphics.DrawString(child_xelement.Name.ToString() + ": " + child_xelement.Value.ToString(), czcionka, Brushes.Black, e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza);
+                        e.Graphics.DrawString(child_xelement.Name.ToString() + ": " + child_xelement.Value, czcionka, Brushes.Black, e.MarginBounds.Left + odstep * 15, e.MarginBounds.Top + pozycjaKursora * wysokośćWiersza);
                     }
                     pozycjaKursora++;
                 }
@@ -275,7 +275,7 @@ namespace EdytorXML
 
             // Only the first key of listaIndeksów is drawn, and only its child elements are drawn,
             // not the key element itself.
-            RysujElementy(model.listaIndeksów.Keys.ElementAt<XElement>(0).Elements(), lewyMargines, ref e);
+            RysujElementy(model.listaIndeksów.Keys.ElementAt(0).Elements(), lewyMargines, ref e);
         }
     }
 }

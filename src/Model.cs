@@ -121,7 +121,7 @@ namespace EdytorXML
             if (szukanaFraza == string.Empty)
                 return null;
 
-            var wszystkieIndeksyDopasowane = from indeks in listaIndeksów.Cast<KeyValuePair<XElement, TreeNode>>()
+            var wszystkieIndeksyDopasowane = from indeks in listaIndeksów
                                     where indeks.Key.Name.LocalName.Contains(szukanaFraza) ||
                                           indeks.Value.Text.Contains(szukanaFraza)
                                     select indeks.Value;
