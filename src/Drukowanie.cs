@@ -106,10 +106,10 @@ namespace EdytorXML
         /// <param name="e"></param>
         void printDocument_PrintPage_Tekst(object sender, PrintPageEventArgs e)
         {
-            int lines = (int)(czcionka.GetHeight(e.Graphics));
+            int lineHeight = (int)(czcionka.GetHeight(e.Graphics));
             // The number of lines per page comes from the font height in the printer's units, so
             // it depends on the chosen printer.
-            int linesPerPage = e.MarginBounds.Height / lines;
+            int linesPerPage = e.MarginBounds.Height / lineHeight;
 
             // The whole text is wrapped and buffered only on the first page. Later pages keep
             // reading from the same reader, so sr carries the position between PrintPage calls.
@@ -153,9 +153,9 @@ namespace EdytorXML
 
             for (int i = 0; i < linesPerPage; i++)
             {
-                string all = sr.ReadLine();
+                string line = sr.ReadLine();
 
-                if (all == null)
+                if (line == null)
                 {
                     e.HasMorePages = false;
                     // Reset so the next print job builds its text again instead of reading from an
@@ -164,7 +164,7 @@ namespace EdytorXML
                     return;
                 }
 
-                e.Graphics.DrawString(all, czcionka, Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Top + (i * lines));
+                e.Graphics.DrawString(line, czcionka, Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Top + (i * lineHeight));
             }
 
             // Lines that run out exactly at the end of a page end the job on that page, so no
