@@ -105,7 +105,6 @@ namespace EdytorXML
         }
         public void TwórzDrzewoNaPodstawieModelu(TreeNodeCollection nodes)
         {
-            TreeNode węzeł = new TreeNode(xml.Root.Name.LocalName);
             nodes.Clear();
             // The index must be emptied together with the tree, because rebuilding adds each
             // element again and Dictionary.Add throws on a key that is already present.
