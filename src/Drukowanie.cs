@@ -238,9 +238,8 @@ namespace EdytorXML
 
                 if (dialogResult == DialogResult.OK)
                 {
-                    // The row counter is shared with RysujElementy and must restart at the top for
-                    // each new job.
-                    pozycjaKursora = 0;
+                    // Each page starts its rows after those already printed, so a new job starts
+                    // with none.
                     wydrukowaneWiersze = 0;
                     printDocument.PrintPage -= printDocument_PrintPage_Tekst;
                     printDocument.PrintPage -= printDocument_PrintPage_Grafika;
